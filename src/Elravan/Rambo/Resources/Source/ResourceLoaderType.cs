@@ -1,0 +1,8 @@
+namespace Elravan.Rambo.Resources
+{
+    public enum ResourceLoaderType
+    {
+        Resources,
+        Bundles
+    }
+}

@@ -1,0 +1,6 @@
+namespace Elravan.Configuration
+{
+    public class Config : ConfigExtended<Config>
+    {
+    }
+}
